@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class Tests {
+
+	// Each word also goes to the ball, as from another script.
+	static string LastFrame(string frames) {
+		Program.Load();
+		var output = new StringWriter();
+		foreach (var frame in frames.Split()) {
+			Console.SetOut(output = new StringWriter());
+			Program.ball.SendMessage(frame);
+			output.Write(Program.Play(frame));
+		}
+		return output.ToString();
+	}
+
+	[Theory]
+	[InlineData("Nothing", "quit closed")]
+	[InlineData("Escape", "quit open")]
+	[InlineData("Escape EndPopupClose", "quit closed")]
+	[InlineData("EndPopupOpen", "quit open")]
+	[InlineData("Wall Wall", "wallSound|speed 20.02 ")]
+	[InlineData("Player", "paddleSound|(3.92, -19.61) ")]
+	[InlineData("setBallSpeed", "(0, -12) ")]
+	[InlineData("stopBall setBallSpeed Wall", "(0, 0) ")]
+	public void FramePlays(string frames, string expected) {
+		var output = LastFrame(frames);
+		foreach (var part in expected.Split('|')) Assert.Contains(part, output);
+	}
+
+	[Fact]
+	public void ScreenNeverSleepsAndAppQuitQuits() {
+		var quitting = false;
+		Application.quitting += () => quitting = true;
+		LastFrame("AppQuit");
+		Assert.True(quitting && Screen.sleepTimeout == SleepTimeout.NeverSleep);
+	}
+}
