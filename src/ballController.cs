@@ -71,6 +71,13 @@ public class ballController : MonoBehaviour {
 		GetComponent<Rigidbody>().velocity = new Vector3(0,0,0);
 	}
 
+	void ballLost()
+	{
+		setBallSpeed();
+		if(ScoreScript.Lives==0)
+			gameObject.SetActive(false);
+	}
+
 
 
 

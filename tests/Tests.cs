@@ -25,6 +25,8 @@ public class Tests {
 	[InlineData("EndPopupOpen", "quit open")]
 	[InlineData("Wall Wall", "wallSound|speed 20.02 ")]
 	[InlineData("Player", "paddleSound|(3.92, -19.61) ")]
+	[InlineData("BallLost", "lives 2|speed 12 in play")]
+	[InlineData("BallLost BallLost BallLost", "lives 0|out of play")]
 	[InlineData("setBallSpeed", "(0, -12) ")]
 	[InlineData("stopBall setBallSpeed Wall", "(0, 0) ")]
 	public void FramePlays(string frames, string expected) {
