@@ -19,7 +19,7 @@ public class blockScript : MonoBehaviour {
 
 
 	void  Start  (){
-		GetComponent<Renderer>().material = Resources.Load("Materials/block"+blockType) as Material;
+		setBlockType(blockType);
 	}
 	
 	void  Update (){
@@ -77,7 +77,7 @@ public class blockScript : MonoBehaviour {
 		// When blocks are generated, blocks are separated by block type.
 	{
 		blockType=block;
-		GetComponent<Renderer>().material = Resources.Load("Material/Block"+blockType) as Material;
+		GetComponent<Renderer>().material = Resources.Load("Materials/block"+blockType) as Material;
 		
 		if(block==BlockType.Gray)
 			hitCount=3;

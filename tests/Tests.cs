@@ -29,9 +29,13 @@ public class Tests {
 	[InlineData("BallLost BallLost BallLost", "lives 0|out of play")]
 	[InlineData("setBallSpeed", "(0, -12) ")]
 	[InlineData("stopBall setBallSpeed Wall", "(0, 0) ")]
+	[InlineData("White Red", "shatter|score 10 |blocks 88")]
+	[InlineData("Gray Gray Gray Gray Gray Gray", "score 60 |blocks 88")]
+	[InlineData("BulletBlue", "score 12 |blocks 89")]
 	public void FramePlays(string frames, string expected) {
 		var output = LastFrame(frames);
 		foreach (var part in expected.Split('|')) Assert.Contains(part, output);
+		Assert.DoesNotContain(GameObject.all, o => o.tag == "Bullet");
 	}
 
 	[Fact]
@@ -40,5 +44,16 @@ public class Tests {
 		Application.quitting += () => quitting = true;
 		LastFrame("AppQuit");
 		Assert.True(quitting && Screen.sleepTimeout == SleepTimeout.NeverSleep);
+	}
+
+	[Fact]
+	public void BrokenBlocksExplodeInTheirMaterialAndNowAndThenDropAPowerUp() {
+		var powerups = 0;
+		for (var round = 0; round < 5; round++) {
+			LastFrame(string.Join(" ", Enumerable.Repeat("Red Green Blue Pink Orange Cyan Yellow White", 10)));
+			powerups += GameObject.all.Count(o => o.name == "powerup");
+		}
+		Assert.InRange(powerups, 10, 100);
+		Assert.Equal("Materials/blockWhite", GameObject.all.Last(o => o.name == "explosion").GetComponent<Renderer>().material.name);
 	}
 }
