@@ -33,14 +33,12 @@ public class blockScript : MonoBehaviour {
 		GetComponent<AudioSource>().PlayOneShot(shatter);
 		if(hitCount==0)
 		{
-			Vector3 v=transform.position;
-			
 			// Hiding and disabling the collider at once stops further hits during the 0.4 s before
 			// Destroy.
 			GetComponent<Renderer>().enabled=false;
 			GetComponent<Collider>().enabled=false;
 			
-			GameObject go=(GameObject)Instantiate(this.explosion,v,Quaternion.identity);
+			GameObject go=(GameObject)Instantiate(this.explosion,transform.position,Quaternion.identity);
 			go.GetComponent<Renderer>().material=GetComponent<Renderer>().material;
 			Destroy(gameObject,0.4f);
 			
@@ -49,7 +47,7 @@ public class blockScript : MonoBehaviour {
 			// Only 901 to 999 pass, so 99 of 1000 rolls drop a power-up, about 9.9%.
 			if(Random.Range(0,1000)>900)
 			{
-				GameObject powerup=(GameObject)Instantiate(this.powerup,new Vector3(transform.position.x,transform.position.y,1.5f)
+				Instantiate(this.powerup,new Vector3(transform.position.x,transform.position.y,1.5f)
 			                                          ,Quaternion.Euler(new Vector3(0,0,90)));
 
 				// Instantiate() is used to create a new instance of the prefab in the scene. So each time the Instantiate() method code is executed, new instances will appear in the scene.
